@@ -244,7 +244,7 @@ namespace Rallelix.Framework.Browser
 
         private string getIp() {
             WebClient client = new WebClient();
-            return client.DownloadString("http://vpn.maker.example/ip.php");
+            return client.DownloadString(System.Configuration.ConfigurationManager.AppSettings["IpCheckUrl"]);
         }
 
         private void btnErage_Click(object sender, EventArgs e)

@@ -1012,7 +1012,7 @@ namespace Rallelix.Framework.Browser
 				PopInfo.PopupID = PopupName;
 				GetPopupInfo(ref PopInfo);
 
-				BrowserUtil.LoadAssembly(FormType.Popuop, true, "", PopInfo.PopupForm, ref _objForm);
+				BrowserUtil.LoadAssembly(FormType.Popup, true, "", PopInfo.PopupForm, ref _objForm);
 
 				if (_objForm == null)
 				{
