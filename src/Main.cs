@@ -346,6 +346,7 @@ namespace Rallelix.Framework.Browser
 			 }
 			 finally
 			 {
+				 _frmErr.ShowDialog();
 			 }
 		 }
 

@@ -82,6 +82,29 @@ namespace Rallelix.Tests
             foreach (Control c in Descendants(f)) yield return c.Text;
         }
 
+        /// <summary>
+        /// The main window as the start makes it: user ID, the Local server, shown, with its Menu tab open.
+        /// </summary>
+        public static Rallelix.Framework.Browser.Main OpenMain(string userID)
+        {
+            var main = new Rallelix.Framework.Browser.Main();
+            main.UserID = userID;
+            main.ServiceChange("Local", "http://127.0.0.1:5080", "rallelix");
+            main.Show();
+            Assert.True(Wait(() => Tabs(main).TabCount > 0 && MenuForm(main).Controls.Count > 0));
+            return main;
+        }
+
+        public static TabControl Tabs(Form main)
+        {
+            return Get<TabControl>(main, "BrowserTab");
+        }
+
+        public static Form MenuForm(Form main)
+        {
+            return (Form)Tabs(main).TabPages[0].Controls[0];
+        }
+
         public static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control c in parent.Controls)

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Globalization;
 using System.Resources;
 
 namespace Rallelix.Framework.Browser.Properties
@@ -10,7 +9,6 @@ namespace Rallelix.Framework.Browser.Properties
     internal class Resources
     {
         private static ResourceManager resourceMan;
-        private static CultureInfo resourceCulture;
 
         internal static ResourceManager ResourceManager
         {
@@ -23,112 +21,112 @@ namespace Rallelix.Framework.Browser.Properties
 
         internal static Icon ICON_iBook1
         {
-            get { return (Icon)ResourceManager.GetObject("ICON_iBook1", resourceCulture); }
+            get { return (Icon)ResourceManager.GetObject("ICON_iBook1"); }
         }
 
         internal static Bitmap ICON_FORM
         {
-            get { return (Bitmap)ResourceManager.GetObject("ICON_FORM", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("ICON_FORM"); }
         }
 
         internal static Bitmap ICON_TREE
         {
-            get { return (Bitmap)ResourceManager.GetObject("ICON_TREE", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("ICON_TREE"); }
         }
 
         internal static Bitmap ICON_FOLDER_CLOSE
         {
-            get { return (Bitmap)ResourceManager.GetObject("ICON_FOLDER_CLOSE", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("ICON_FOLDER_CLOSE"); }
         }
 
         internal static Bitmap ICON_FOLDER_OPEN
         {
-            get { return (Bitmap)ResourceManager.GetObject("ICON_FOLDER_OPEN", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("ICON_FOLDER_OPEN"); }
         }
 
         internal static Bitmap ICON_HEAD
         {
-            get { return (Bitmap)ResourceManager.GetObject("ICON_HEAD", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("ICON_HEAD"); }
         }
 
         internal static Bitmap ICON_NEW
         {
-            get { return (Bitmap)ResourceManager.GetObject("ICON_NEW", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("ICON_NEW"); }
         }
 
         internal static Bitmap BTN_SIZEGRIP
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_SIZEGRIP", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_SIZEGRIP"); }
         }
 
         internal static Bitmap BTN_WIN_MIN
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_WIN_MIN", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_WIN_MIN"); }
         }
 
         internal static Bitmap BTN_WIN_MAX
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_WIN_MAX", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_WIN_MAX"); }
         }
 
         internal static Bitmap BTN_WIN_CLOSE
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_WIN_CLOSE", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_WIN_CLOSE"); }
         }
 
         internal static Bitmap BTN_CLOSE
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_CLOSE", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_CLOSE"); }
         }
 
         internal static Bitmap BTN_OPEN
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_OPEN", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_OPEN"); }
         }
 
         internal static Bitmap BTN_HELP
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_HELP", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_HELP"); }
         }
 
         internal static Bitmap BTN_PRINT
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_PRINT", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_PRINT"); }
         }
 
         internal static Bitmap BTN_PREVIEW
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_PREVIEW", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_PREVIEW"); }
         }
 
         internal static Bitmap BTN_SAVE
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_SAVE", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_SAVE"); }
         }
 
         internal static Bitmap BTN_DELETE
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_DELETE", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_DELETE"); }
         }
 
         internal static Bitmap BTN_ADD
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_ADD", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_ADD"); }
         }
 
         internal static Bitmap BTN_NEW
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_NEW", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_NEW"); }
         }
 
         internal static Bitmap BTN_LOGO
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_LOGO", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_LOGO"); }
         }
 
         internal static Bitmap BTN_REFRESH
         {
-            get { return (Bitmap)ResourceManager.GetObject("BTN_REFRESH", resourceCulture); }
+            get { return (Bitmap)ResourceManager.GetObject("BTN_REFRESH"); }
         }
     }
 }
