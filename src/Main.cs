@@ -915,13 +915,9 @@ namespace Rallelix.Framework.Browser
 
 				FrameForm _proForm = _objForm as FrameForm;
 
-                    // Browser is read from the base form, not from _proForm. If the library is not
-                    // a FrameForm, _proForm is null and the next line throws, which the catch
-                    // reports.
-                    if (Browser != null)
-                    {
-                        (_proForm as BaseForm).UserID = Browser.GetSessionInfo("UserID");
-                    }
+                    // If the library is not a FrameForm, _proForm is null and the next line throws,
+                    // which the catch reports.
+                    (_proForm as BaseForm).UserID = GetSessionInfo("UserID");
                     _proForm.MdiParent = this;
                     _proForm.Parameter = Param;
 
@@ -961,15 +957,12 @@ namespace Rallelix.Framework.Browser
 				Process[] p = GetProcessRennoRioWithoutMySelf();
 				foreach ( Process item in p )
 				{
-					// This compares a process handle with a window handle, so the two values
-					// differ even for the current process. The current instance is not skipped by
-					// this test.
-					if (!item.Handle.Equals(Process.GetCurrentProcess().MainWindowHandle))
+					// The current instance is skipped by its process ID.
+					if (item.Id != Process.GetCurrentProcess().Id)
 					{
-						// The payload ends with a trailing "|" and no fifth field, so the
-						// receiver's param.Length > 4 test sees an empty fifth field. The receiver
-						// reads the action from field 3 here.
-						string data = UserID + "|FormTransData|" + FormName + "|" + action + "|";
+						// The receiver reads the action from field 3 and the first param from
+						// field 5.
+						string data = UserID + "|FormTransData|" + FormName + "|" + action + "|" + (param != null && param.Length > 0 ? Convert.ToString(param[0]) : "");
 						byte[] sarr = System.Text.Encoding.Default.GetBytes(data);
 
 						COPYDATASTRUCT cds;
@@ -987,9 +980,9 @@ namespace Rallelix.Framework.Browser
 		}
 		private Process[] GetProcessRennoRioWithoutMySelf()
 		{
-			// Matches every running process named "RennoRio", including this one, despite the
-			// method name.
-			Process[] list = Process.GetProcessesByName("RennoRio");
+			// Every running process named "RennoRio" but this one.
+			int myID = Process.GetCurrentProcess().Id;
+			Process[] list = Array.FindAll(Process.GetProcessesByName("RennoRio"), p => p.Id != myID);
 			return list; 
 		}
 		#endregion

@@ -95,6 +95,14 @@ namespace Rallelix.Tests
             return main;
         }
 
+        /// <summary>
+        /// The repository's folder (the tests run from tests/bin/Debug/net48).
+        /// </summary>
+        public static string Root
+        {
+            get { return System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../..")); }
+        }
+
         public static TabControl Tabs(Form main)
         {
             return Get<TabControl>(main, "BrowserTab");

@@ -13,7 +13,20 @@ namespace Rallelix.Framework.Forms
     public class PopupBaseForm : FrameForm
     {
         public ArrayList alCons { get; set; }
-        public PopupInfo PopInfo { get; set; }
+        private PopupInfo _PopInfo;
+
+        /// <summary>
+        /// 팝업 정의. 정해지면 제목을 바로 쓴다 (탭에 올릴 때 제목이 필요하다).
+        /// </summary>
+        public PopupInfo PopInfo
+        {
+            get { return _PopInfo; }
+            set
+            {
+                _PopInfo = value;
+                if (value != null) Text = value.PopupTitle;
+            }
+        }
         /// <summary>
         /// 로딩된 팝업 데이터
         /// </summary>
@@ -23,7 +36,6 @@ namespace Rallelix.Framework.Forms
         {
             if (PopInfo != null)
             {
-                Text = PopInfo.PopupTitle;
                 if (PopInfo.Width > 0 && PopInfo.Height > 0) Size = new Size(PopInfo.Width, PopInfo.Height);
                 PopupData = LoadPopupData();
             }

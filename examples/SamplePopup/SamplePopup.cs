@@ -18,6 +18,7 @@ namespace Rallelix.Example
             grdPopup.Dock = DockStyle.Fill;
             grdPopup.AutoGenerateField = true;
             grdPopup.ReadOnly = true;
+            grdPopup.AllowUserToAddRows = false;
             grdPopup.CellDoubleClick += grdPopup_CellDoubleClick;
             Controls.Add(grdPopup);
         }
