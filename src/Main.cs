@@ -584,8 +584,7 @@ namespace Rallelix.Framework.Browser
 		{
 			var dataSourceCacheKeyName = string.Format("{0}|{1}", Name, AddWhereQuery);
 
-			// With forceUpdate the data is fetched again and returned. The cached entry is still
-			// left as it was, because TryAdd does not overwrite an existing key.
+			// With forceUpdate the data is fetched again, replaces the cached entry and is returned.
 			if (BindingDataSourceCache.ContainsKey(dataSourceCacheKeyName) && !forceUpdate)
 			{
 				DataTable dtSource = BindingDataSourceCache[dataSourceCacheKeyName].Copy();
@@ -599,7 +598,7 @@ namespace Rallelix.Framework.Browser
 				DataTable dt = base.GetBindingDataSource(Name, AddWhereQuery);
 
 				// cache에 저장하고, 다른 화면과 공유한다
-				BindingDataSourceCache.TryAdd(dataSourceCacheKeyName, dt.Copy());
+				BindingDataSourceCache[dataSourceCacheKeyName] = dt.Copy();
 
 				return dt;
 			}

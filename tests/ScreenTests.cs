@@ -57,6 +57,9 @@ namespace Rallelix.Tests
                 Assert.False(UI.Get<Button>(main, "btnNew").Enabled);
                 UI.Click(main, "toolBtnSearch_Click");
                 Assert.Equal(3, UI.Get<DataGridViewDev>(screen, "grdItem").RowCount);
+                var dialogs = UI.Dialogs(() => UI.Click(main, "toolBtnAdd_Click"));
+                Assert.Empty(dialogs);
+                Assert.Equal(4, UI.Get<DataGridViewDev>(screen, "grdItem").RowCount);
 
                 UI.Click(main, "toolBtnMenu_Click");
                 Assert.Equal(0, UI.Tabs(main).SelectedIndex);

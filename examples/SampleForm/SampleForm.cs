@@ -41,6 +41,7 @@ namespace Rallelix.Example
 
             grdItem.Dock = DockStyle.Fill;
             grdItem.AutoGenerateField = true;
+            grdItem.AllowUserToAddRows = false;
             grdItem.SPQueryName = "BP_Item_Q";
             Controls.Add(grdItem);
             Controls.Add(panCondition);
