@@ -35,12 +35,6 @@ namespace Rallelix.Framework.Controls
             get { return Text; }
             set { Text = value == null ? "" : value.ToString(); }
         }
-
-        protected override void OnEnter(System.EventArgs e)
-        {
-            base.OnEnter(e);
-            if (EnterSelectAll) SelectAll();
-        }
     }
 
     public class LabelDev : Label, IDataControl

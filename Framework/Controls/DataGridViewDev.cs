@@ -95,21 +95,12 @@ namespace Rallelix.Framework.Controls
     /// <summary>
     /// 날짜 셀. 값은 CustomFormat(셀 스타일 Format)으로 보여준다.
     /// </summary>
-    public class DataGridViewDevDateTimeBoxCell : DataGridViewTextBoxCell
+    public class DataGridViewDevDateTimeBoxCell : DataGridViewDevTextBoxCell
     {
-        public string AddWhereQuery { get; set; }
-        public bool AllowBaseThema { get; set; }
-        public bool AllowEmpty { get; set; }
-        public string BindingComponent { get; set; }
-        public string BindingField { get; set; }
-        public string BindingPopup { get; set; }
-        public string BindingPopupField { get; set; }
-        public int MaxLength { get; set; }
         public bool Checked { get; set; }
         public string CustomFormat { get; set; }
         public DateTimePickerFormat DisplayType { get; set; }
         public LeftRightAlignment DropDownAlign { get; set; }
-        public object EditValue { get; set; }
         public DateTime MaxDate { get; set; }
         public DateTime MinDate { get; set; }
         public TypeCode SaveDataType { get; set; }
@@ -118,21 +109,12 @@ namespace Rallelix.Framework.Controls
         public bool ShowUpDown { get; set; }
     }
 
-    public class DataGridViewDevDateTimeBoxColumn : DataGridViewTextBoxColumn
+    public class DataGridViewDevDateTimeBoxColumn : DataGridViewDevTextBoxColumn
     {
         public DataGridViewDevDateTimeBoxColumn() { CellTemplate = new DataGridViewDevDateTimeBoxCell(); }
 
-        public string AddWhereQuery { get; set; }
-        public bool AllowBaseThema { get; set; }
-        public bool AllowEmpty { get; set; }
-        public string BindingComponent { get; set; }
-        public string BindingField { get; set; }
-        public string BindingPopup { get; set; }
-        public string BindingPopupField { get; set; }
-        public int MaxLength { get; set; }
         public bool Checked { get; set; }
         public string CustomFormat { get; set; }
-        public DataTable DataSourceBinding { get; set; }
         public DateTimePickerFormat DisplayType { get; set; }
         public LeftRightAlignment DropDownAlign { get; set; }
         public DateTime MaxDate { get; set; }
@@ -141,7 +123,7 @@ namespace Rallelix.Framework.Controls
         public bool ShowCheckBox { get; set; }
         public bool ShowUpDown { get; set; }
 
-        public DataGridViewDevDateTimeBoxCell DefaultCellTemplate
+        public new DataGridViewDevDateTimeBoxCell DefaultCellTemplate
         {
             get { return (DataGridViewDevDateTimeBoxCell)CellTemplate; }
             set { CellTemplate = value; }

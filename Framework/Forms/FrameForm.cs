@@ -84,7 +84,7 @@ namespace Rallelix.Framework.Forms
             if (spOwner == null) throw new Exception("SP 가 지정된 컨트롤이 아닙니다.");
 
             DataTable dtPara = DBParameter.MakeDefaultTable();
-            if (_Condition != null) DBParameter.Add(ref dtPara, FindControls<Control>(_Condition).FindAll(c => c is IDataControl).ToArray());
+            if (_Condition != null) DBParameter.Add(ref dtPara, FindControls<Control>(_Condition).ToArray());
 
             DataSet ds = new DataSet();
             DBResultInfo info = save

@@ -29,11 +29,9 @@ namespace Rallelix.Framework.Library
             foreach (Control ctl in controls)
             {
                 IDataControl dataCtl = ctl as IDataControl;
-                string name = dataCtl == null ? ctl.Name : dataCtl.BindingField;
-                if (SF.IsNullOrEmpty(name)) continue;
-                object value = dataCtl == null ? ctl.Text : dataCtl.EditValue;
+                if (dataCtl == null || SF.IsNullOrEmpty(dataCtl.BindingField)) continue;
                 int size = ctl is TextBoxBase ? ((TextBoxBase)ctl).MaxLength : 4000;
-                Add(ref dt, name, typeof(string), size, value == null ? "" : value.ToString());
+                Add(ref dt, dataCtl.BindingField, typeof(string), size, Convert.ToString(dataCtl.EditValue));
             }
         }
 
