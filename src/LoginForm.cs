@@ -243,8 +243,16 @@ namespace Rallelix.Framework.Browser
         }
 
         private string getIp() {
-            WebClient client = new WebClient();
-            return client.DownloadString(System.Configuration.ConfigurationManager.AppSettings["IpCheckUrl"]);
+            // An unreachable address leaves the IP empty instead of aborting the form.
+            try
+            {
+                using (WebClient client = new WebClient())
+                    return client.DownloadString(System.Configuration.ConfigurationManager.AppSettings["IpCheckUrl"]);
+            }
+            catch (WebException)
+            {
+                return "";
+            }
         }
 
         private void btnErage_Click(object sender, EventArgs e)

@@ -306,6 +306,7 @@ namespace Rallelix.Framework.Browser
 			finally
 			{
 				_frmErr.ShowDialog();
+				_frmErr.Dispose();
 			}
 		}
 
@@ -323,6 +324,7 @@ namespace Rallelix.Framework.Browser
 			finally
 			{
 				_frmErr.ShowDialog();
+				_frmErr.Dispose();
 			}
 		}
 
@@ -347,6 +349,7 @@ namespace Rallelix.Framework.Browser
 			 finally
 			 {
 				 _frmErr.ShowDialog();
+				 _frmErr.Dispose();
 			 }
 		 }
 
@@ -364,6 +367,7 @@ namespace Rallelix.Framework.Browser
 			finally
 			{
 				_frmErr.ShowDialog();
+				_frmErr.Dispose();
 			}
 		}
 		#endregion ShowErrorWindow
@@ -956,8 +960,11 @@ namespace Rallelix.Framework.Browser
 				Process[] p = GetProcessRennoRioWithoutMySelf();
 				foreach ( Process item in p )
 				{
-					// The current instance is skipped by its process ID.
-					if (item.Id != Process.GetCurrentProcess().Id)
+					// The current instance is skipped by its process ID. Each process object is
+					// disposed after its message is sent.
+					using (item)
+					using (Process current = Process.GetCurrentProcess())
+					if (item.Id != current.Id)
 					{
 						// The receiver reads the action from field 3 and the first param from
 						// field 5.
@@ -980,7 +987,8 @@ namespace Rallelix.Framework.Browser
 		private Process[] GetProcessRennoRioWithoutMySelf()
 		{
 			// Every running process named "RennoRio" but this one.
-			int myID = Process.GetCurrentProcess().Id;
+			int myID;
+			using (Process current = Process.GetCurrentProcess()) myID = current.Id;
 			Process[] list = Array.FindAll(Process.GetProcessesByName("RennoRio"), p => p.Id != myID);
 			return list; 
 		}

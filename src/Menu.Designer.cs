@@ -10,6 +10,8 @@ namespace Rallelix.Framework.Browser
             {
                 components.Dispose();
             }
+            // The notice timer is not in components, so it is stopped and released here.
+            if (disposing) mTimer.Dispose();
             base.Dispose(disposing);
         }
 

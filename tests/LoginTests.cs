@@ -1,4 +1,5 @@
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Rallelix.Framework.Browser;
@@ -31,6 +32,27 @@ namespace Rallelix.Tests
             DataSet saved = UtilBrowser.LoadConfigFile(Application.StartupPath, "Application.cfg");
             Assert.Equal("dev", saved.Tables[0].Rows[0]["userid"]);
             Assert.Equal("Local", saved.Tables[0].Rows[0]["server"]);
+        }
+
+        [Fact]
+        public void UnreachableIpAddressStillShowsTheLoginForm()
+        {
+            // The program runs from a copy of its folder whose IpCheckUrl points at a closed port.
+            string dir = Path.Combine(Path.GetTempPath(), "rallelix-ip-test");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            foreach (string file in Directory.GetFiles(Path.Combine(UI.Root, "src/bin/Debug/net48")))
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            string config = Path.Combine(dir, "RennoRio.exe.config");
+            string text = File.ReadAllText(config);
+            Assert.Contains("127.0.0.1:5080/rallelix/ip.php", text);
+            File.WriteAllText(config, text.Replace("127.0.0.1:5080/rallelix/ip.php", "127.0.0.1:1/ip.php"));
+            using (Process program = Process.Start(new ProcessStartInfo("mono", "RennoRio.exe") { WorkingDirectory = dir, UseShellExecute = false }))
+            {
+                bool running = !program.WaitForExit(5000);
+                if (running) program.Kill();
+                Assert.True(running);
+            }
         }
 
         [Fact]
