@@ -136,7 +136,7 @@ namespace Rallelix.Framework.Browser
                 DBParameter.Add(ref dtParameter, "LanIP", typeof(string), 100, ip);
                 
                 DataSet dsResult = new DataSet();
-                dsResult = ((WebServiceBase)_GWBase).ToolExecuteProcQuery("Q","BP_LoginCheck", dtParameter, dsResult);
+                dsResult = _GWBase.ToolExecuteProcQuery("Q","BP_LoginCheck", dtParameter, dsResult);
                 DBResultInfo _dbResult = DBResultInfo.GetDBResultlnfo(dsResult);
                 if (!_dbResult.OK)
                 {

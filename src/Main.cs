@@ -149,8 +149,7 @@ namespace Rallelix.Framework.Browser
 					// and defaults to "".
 					COPYDATASTRUCT cds = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
 
-					string receData = cds.lpData;
-					string[] param = receData.Split('|');
+					string[] param = cds.lpData.Split('|');
 					string userID = param[0];
 					// Messages for another user are dropped silently, so only instances logged in
 					// as the same user exchange data.
@@ -393,8 +392,7 @@ namespace Rallelix.Framework.Browser
                 if (_dsData == null) return null;
                 else
                 {
-                    DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-                    return _dbInfo;
+                    return DBResultInfo.GetDBResultlnfo(_dsData);
                 }
             }
 		}
@@ -406,8 +404,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -420,8 +417,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -432,8 +428,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -444,8 +439,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -456,8 +450,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -468,8 +461,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -480,8 +472,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -492,8 +483,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -504,8 +494,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -516,8 +505,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -528,8 +516,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -540,8 +527,7 @@ namespace Rallelix.Framework.Browser
 			if (_dsData == null) return null;
 			else
 			{
-				DBResultInfo _dbInfo = DBResultInfo.GetDBResultlnfo(_dsData);
-				return _dbInfo;
+				return DBResultInfo.GetDBResultlnfo(_dsData);
 			}
 		}
 
@@ -920,7 +906,7 @@ namespace Rallelix.Framework.Browser
 
                     // If the library is not a FrameForm, _proForm is null and the next line throws,
                     // which the catch reports.
-                    (_proForm as BaseForm).UserID = GetSessionInfo("UserID");
+                    _proForm.UserID = GetSessionInfo("UserID");
                     _proForm.MdiParent = this;
                     _proForm.Parameter = Param;
 
@@ -957,8 +943,7 @@ namespace Rallelix.Framework.Browser
 			// Other processes are tried only when asked and when no local tab took the data.
 			if ( sendAnotherProcess && transCompleted == false)
 			{
-				Process[] p = GetProcessRennoRioWithoutMySelf();
-				foreach ( Process item in p )
+				foreach ( Process item in GetProcessRennoRioWithoutMySelf() )
 				{
 					// The current instance is skipped by its process ID. Each process object is
 					// disposed after its message is sent.
@@ -989,8 +974,7 @@ namespace Rallelix.Framework.Browser
 			// Every running process named "RennoRio" but this one.
 			int myID;
 			using (Process current = Process.GetCurrentProcess()) myID = current.Id;
-			Process[] list = Array.FindAll(Process.GetProcessesByName("RennoRio"), p => p.Id != myID);
-			return list; 
+			return Array.FindAll(Process.GetProcessesByName("RennoRio"), p => p.Id != myID);
 		}
 		#endregion
 

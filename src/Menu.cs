@@ -90,7 +90,7 @@ namespace Rallelix.Framework.Browser
                 ToolInParam.Rows.Add("UserID", "@UserID", typeof(string), 20, GetSessionInfo("UserID"));
                 ToolInParam.Rows.Add("UserType", "@UserType", typeof(string), 20, GetSessionInfo("UserType"));
 
-                DBResultInfo dbResultInfo = (DBResultInfo)Browser.ToolExecuteProcQuery("Q", "BP_MenuInfo", ToolInParam, ref ds);
+                DBResultInfo dbResultInfo = Browser.ToolExecuteProcQuery("Q", "BP_MenuInfo", ToolInParam, ref ds);
                 // A null result goes through the catch below, so it is shown in the error window
                 // and null is returned.
                 if (dbResultInfo == null) { throw new Exception("메뉴를 가져오는동안 예상치 못한 오류가 발생!"); }

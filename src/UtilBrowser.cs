@@ -65,7 +65,6 @@ namespace Rallelix.Framework.Browser
             if (SF.IsNullOrEmpty(_BasePath)) throw new Exception("실행경로가 없습니다.");
             if (SF.IsNullOrEmpty(_ConfigFile)) throw new Exception("환경설정 파일명이 없습니다.");
             string sBasePath = _BasePath + "\\" + _ConfigFile;
-            string sConfigName = Path.GetFileNameWithoutExtension(sBasePath);
 
             if (File.Exists(sBasePath))
             {
@@ -141,7 +140,7 @@ namespace Rallelix.Framework.Browser
 
                 fs = new FileStream(strFilePath, FileMode.Open);
                 ba = new byte[fs.Length];
-                fs.Read(ba, 0, int.Parse(fs.Length.ToString()));
+                fs.Read(ba, 0, ba.Length);
                 fs.Close();
                 
                 if (_Live) File.Delete(strFilePath);
@@ -182,7 +181,6 @@ namespace Rallelix.Framework.Browser
         public bool AssemblyDownload(string _BasePath, string _FilePath)
         {
             // 로컬파일이 없으면 서버에 해당 파일이 있는지 확인
-            string target = _FilePath.Replace(_BasePath, "");
             Object[] chk = GWBase.AssemblyDownload(GWBase._VitualPath, _FilePath, File.GetLastWriteTime(_BasePath + _FilePath));
 
             bool bDown = (bool)chk[0];
@@ -198,7 +196,7 @@ namespace Rallelix.Framework.Browser
                 if (bFile.Length > 0)
                 {
                     FileStream fs = new FileStream(_BasePath + _FilePath, FileMode.Create);
-                    fs.Write(bFile, 0, int.Parse(bFile.Length.ToString()));
+                    fs.Write(bFile, 0, bFile.Length);
                     fs.Close();
                     fs.Dispose();
                     DateTime ver = (DateTime)chk[3];
@@ -218,8 +216,6 @@ namespace Rallelix.Framework.Browser
         /// <returns>True/False</returns>
         public bool UpdateCheck(string _BasePath)
         {
-            bool result = false;
-
             //현재폴더에 있는 파일중 RallelixUpdater.exe 제외 전체 파일
             DataTable dtFiles = new DataTable("CurrentFiles");
             dtFiles.Columns.Add("FileName", typeof(string));
@@ -227,9 +223,8 @@ namespace Rallelix.Framework.Browser
 
             string[] files = Directory.GetFiles(_BasePath);
 
-            bool isIncludeSubdir = true;
             string runtimesPath = Path.Combine(_BasePath, "runtimes");
-            if (isIncludeSubdir && Directory.Exists(runtimesPath))
+            if (Directory.Exists(runtimesPath))
             {
                 var files2 = Directory.GetFiles(runtimesPath, "*", SearchOption.AllDirectories);
                 files = files.Concat(files2).ToArray();
@@ -255,10 +250,7 @@ namespace Rallelix.Framework.Browser
 
             // 전체파일의 이름과 버전을 서버로 넘겨서 업데이트해야할 파일 목록을 받는다.
             // 서버는 SendFile 테이블을 이용하여 업데이트 목록을 전송한다.
-            bool bResult = GWBase.UpdateCheck(GWBase._VitualPath, dtFiles);
-            if (bResult) result = true;
-
-            return result;
+            return GWBase.UpdateCheck(GWBase._VitualPath, dtFiles);
         }
 
         public bool UpdateDownloadUpdater(string _BasePath)
