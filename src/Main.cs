@@ -397,7 +397,7 @@ namespace Rallelix.Framework.Browser
             }
 		}
 
-		private DBResultInfo ExecureProcQuery_NotShow(string _QueryType, string _ProcName, DataTable _dtPara, ref DataSet _dsData)
+		private DBResultInfo ExecuteProcQuery_NotShow(string _QueryType, string _ProcName, DataTable _dtPara, ref DataSet _dsData)
 		{
 			_dsData = ServiceBusiness.ExecuteProcQuery(_QueryType, _ProcName, _dtPara, _dsData);
 
