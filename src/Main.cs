@@ -945,11 +945,9 @@ namespace Rallelix.Framework.Browser
 			{
 				foreach ( Process item in GetProcessRennoRioWithoutMySelf() )
 				{
-					// The current instance is skipped by its process ID. Each process object is
-					// disposed after its message is sent.
+					// GetProcessRennoRioWithoutMySelf already leaves out this instance. Each process
+					// object is disposed after its message is sent.
 					using (item)
-					using (Process current = Process.GetCurrentProcess())
-					if (item.Id != current.Id)
 					{
 						// The receiver reads the action from field 3 and the first param from
 						// field 5.
